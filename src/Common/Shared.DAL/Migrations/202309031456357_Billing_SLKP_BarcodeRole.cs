@@ -1,0 +1,27 @@
+namespace HMIS.Shared.Migrations
+{
+    using System;
+    using System.Data.Entity.Migrations;
+    
+    public partial class Billing_SLKP_BarcodeRole : DbMigration
+    {
+        public override void Up()
+        {
+            CreateTable(
+                "Shared.SLKP_BarcodeRole",
+                c => new
+                    {
+                        ID = c.Int(nullable: false),
+                        Name = c.String(),
+                        Code = c.String(),
+                    })
+                .PrimaryKey(t => t.ID);
+            
+        }
+        
+        public override void Down()
+        {
+            DropTable("Shared.SLKP_BarcodeRole");
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace HMIS.Shared.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class Create_VW_PatPrlm_VisitDiagnosis : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(Create_VW_PatPrlm_VisitDiagnosis));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "202310011220316_Create_VW_PatPrlm_VisitDiagnosis"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

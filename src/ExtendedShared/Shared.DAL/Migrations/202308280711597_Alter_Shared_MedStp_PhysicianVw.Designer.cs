@@ -1,0 +1,27 @@
+namespace HMIS.Shared.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class Alter_Shared_MedStp_PhysicianVw : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(Alter_Shared_MedStp_PhysicianVw));
+
+        string IMigrationMetadata.Id
+        {
+            get { return "202308280711597_Alter_Shared_MedStp_PhysicianVw"; }
+        }
+
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace HMIS.Shared.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class SC_Create_VW_SC_ProductDetails : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(SC_Create_VW_SC_ProductDetails));
+
+        string IMigrationMetadata.Id
+        {
+            get { return "202308291217487_SC_Create_VW_SC_ProductDetails"; }
+        }
+
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

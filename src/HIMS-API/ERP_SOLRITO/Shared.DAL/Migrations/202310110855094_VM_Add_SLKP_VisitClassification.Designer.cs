@@ -1,0 +1,27 @@
+namespace HMIS.Shared.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class VM_Add_SLKP_VisitClassification : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(VM_Add_SLKP_VisitClassification));
+
+        string IMigrationMetadata.Id
+        {
+            get { return "202310110855094_VM_Add_SLKP_VisitClassification"; }
+        }
+
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

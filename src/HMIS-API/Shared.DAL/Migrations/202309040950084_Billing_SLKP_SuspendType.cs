@@ -1,0 +1,26 @@
+namespace HMIS.Shared.Migrations
+{
+    using System;
+    using System.Data.Entity.Migrations;
+    
+    public partial class Billing_SLKP_SuspendType : DbMigration
+    {
+        public override void Up()
+        {
+            CreateTable(
+                "Shared.SLKP_SuspendType",
+                c => new
+                    {
+                        ID = c.Int(nullable: false),
+                        ArName = c.String(),
+                        EnName = c.String(),
+                    })
+                .PrimaryKey(t => t.ID);
+        }
+        
+        public override void Down()
+        {
+            DropTable("Shared.SLKP_SuspendType");
+        }
+    }
+}

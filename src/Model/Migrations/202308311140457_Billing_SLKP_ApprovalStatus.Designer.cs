@@ -1,0 +1,28 @@
+namespace HMIS.Shared.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class Billing_SLKP_ApprovalStatus : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(Billing_SLKP_ApprovalStatus));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "202308311140457_Billing_SLKP_ApprovalStatus"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

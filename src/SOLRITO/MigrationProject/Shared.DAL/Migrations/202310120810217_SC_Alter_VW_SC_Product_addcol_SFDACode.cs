@@ -1,0 +1,68 @@
+namespace HMIS.Shared.Migrations
+{
+    using System.Data.Entity.Migrations;
+    
+    public partial class SC_Alter_VW_SC_Product_addcol_SFDACode : DbMigration
+    {
+        public override void Up()
+        {
+            Sql(@"
+ALTER VIEW [Shared].[VW_SC_Product]
+AS
+SELECT 
+Product.ID,
+Product.Code,
+Product.CodePrefix,
+Product.EnName,
+Product.ArName,
+Product.[Description],
+Product.IsActive,
+Product.IsDeleted,
+Product.UOMCategoryID,
+
+ProductCategory.ID as ProductCategoryID,
+ProductCategory.EnName as ProductCategoryEnName,
+ProductCategory.ArName as ProductCategoryArName,
+
+ProductClassification.ID as ProductClassificationID,
+ProductClassification.EnName as ProductClassificationEnName,
+ProductClassification.ArName as ProductClassificationArName,
+
+ProductSalesUOM.ID as ProductSalesUOMID,
+ProductSalesUOM.EnName as SalesUOMEnName,
+ProductSalesUOM.ArName as SalesUOMArName,
+
+ProductPurchaseUOM.ID as PurchaseUOMID,
+ProductPurchaseUOM.EnName as PurchaseUOMEnName,
+ProductPurchaseUOM.ArName as PurchaseUOMArName,
+
+ProductStockUOM.ID as ProductStockUOMID,
+ProductStockUOM.EnName as ProductStockUOMEnName,
+ProductStockUOM.ArName as ProductStockUOMArName
+,Drug.SFDACode 
+
+FROM  SC.Product as Product
+JOIN SC.ProductCategory as ProductCategory
+ON Product.ProductCategoryID = ProductCategory.ID
+JOIN SC.SLKP_ProductClassification as ProductClassification
+ON  ProductCategory.ProductClassificationID = ProductClassification.ID
+
+JOIN SC.ProductUOM as ProductSalesUOM
+ON  ProductSalesUOM.ID = Product.SalesUOMID
+
+JOIN SC.ProductUOM as ProductPurchaseUOM
+ON  ProductPurchaseUOM.ID = Product.PurchaseUOMID
+
+JOIN SC.ProductUOM as ProductStockUOM
+ON  ProductStockUOM.ID = Product.StockUOMID
+
+LEFT JOIN [PMGT].[Drug] as Drug
+ON  Drug.ID = Product.ID 
+");
+        }
+        
+        public override void Down()
+        {
+        }
+    }
+}

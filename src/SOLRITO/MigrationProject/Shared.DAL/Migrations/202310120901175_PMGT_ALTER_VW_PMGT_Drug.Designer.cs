@@ -1,0 +1,27 @@
+namespace HMIS.Shared.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class PMGT_ALTER_VW_PMGT_Drug : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(PMGT_ALTER_VW_PMGT_Drug));
+
+        string IMigrationMetadata.Id
+        {
+            get { return "202310120901175_PMGT_ALTER_VW_PMGT_Drug"; }
+        }
+
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

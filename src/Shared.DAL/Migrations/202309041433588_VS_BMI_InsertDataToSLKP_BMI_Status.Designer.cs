@@ -1,0 +1,28 @@
+namespace HMIS.Shared.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class VS_BMI_InsertDataToSLKP_BMI_Status : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(VS_BMI_InsertDataToSLKP_BMI_Status));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "202309041433588_VS_BMI_InsertDataToSLKP_BMI_Status"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace HMIS.Shared.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class SC_ALTER_VW_SC_Product_ProductID : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(SC_ALTER_VW_SC_Product_ProductID));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "202309111441040_SC_ALTER_VW_SC_Product_ProductID"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

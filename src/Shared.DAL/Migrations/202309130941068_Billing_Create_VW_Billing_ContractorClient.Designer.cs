@@ -1,0 +1,27 @@
+namespace HMIS.Shared.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class Billing_Create_VW_Billing_ContractorClient : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(Billing_Create_VW_Billing_ContractorClient));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "202309130941068_Billing_Create_VW_Billing_ContractorClient"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

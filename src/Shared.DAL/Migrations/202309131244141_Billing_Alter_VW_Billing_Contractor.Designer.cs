@@ -1,0 +1,27 @@
+namespace HMIS.Shared.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class Billing_Alter_VW_Billing_Contractor : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(Billing_Alter_VW_Billing_Contractor));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "202309131244141_Billing_Alter_VW_Billing_Contractor"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

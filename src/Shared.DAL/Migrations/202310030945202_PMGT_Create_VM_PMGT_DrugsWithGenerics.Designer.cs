@@ -1,0 +1,28 @@
+namespace HMIS.Shared.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class PMGT_Create_VM_PMGT_DrugsWithGenerics : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(PMGT_Create_VM_PMGT_DrugsWithGenerics));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "202310030945202_PMGT_Create_VM_PMGT_DrugsWithGenerics"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,31 @@
+namespace HMIS.Shared.Migrations {
+    using System.Data.Entity.Migrations;
+    
+    public partial class PMGT_Create_VM_PMGT_DrugsWithGenerics : DbMigration
+    {
+        public override void Up()
+        {
+            Sql(@"
+                CREATE VIEW [Shared].[VW_PMGT_DrugsWithGenerics]
+                  AS
+	SELECT DrugGeneric.[DrugID]
+	 ,STRING_AGG(CONCAT(Generic.EnName, ' ', StrengthUnit.[EnName]),',') as GenericEnNames
+	  ,STRING_AGG(CONCAT(Generic.ArName, ' ', StrengthUnit.[ArName]),',') as GenericArNames
+	 ,STRING_AGG(TherapeuticCategory.EnName,',') as TherapeuticEnNames
+	 ,STRING_AGG(TherapeuticCategory.ArName,',') as TherapeuticArNames
+  FROM [PMGT].[DrugGeneric]  as DrugGeneric
+ LEFT JOIN [PMGT].[Drug] as d  ON DrugGeneric.[DrugID] = d.ID
+ LEFT  JOIN [PMGT].[Generic] as Generic ON Generic.ID = DrugGeneric.GenericID
+  LEFT JOIN [PMGT].[StrengthUnit] as StrengthUnit  ON StrengthUnit.ID = d.[StrengthUnitID]
+LEFT JOIN [PMGT].[GenericTherapeuticCategory] as GenericTherapeuticCategory  ON GenericTherapeuticCategory.[GenericID] =  DrugGeneric.GenericID
+ LEFT JOIN [PMGT].[TherapeuticCategory] as TherapeuticCategory  ON TherapeuticCategory.ID =  GenericTherapeuticCategory.[TherapeuticCategoryID]
+ WHERE d.IsDeleted = 0
+ GROUP BY  DrugGeneric.[DrugID]
+                ");
+        }
+        
+        public override void Down()
+        {
+        }
+    }
+}
