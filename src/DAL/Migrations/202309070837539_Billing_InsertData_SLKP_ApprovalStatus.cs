@@ -7,12 +7,14 @@ namespace HMIS.Shared.Migrations
         public override void Up()
         {
             Sql(@"
+SET IDENTITY_INSERT [Shared].[SLKP_ApprovalStatus] ON
 INSERT INTO [Shared].[SLKP_ApprovalStatus]
            ([ID],[ArName],[EnName])
      VALUES
            (0 ,N'NotNeedApproval',N'NotNeedApproval'),
 		      (1 ,N'Needapproval',N'Needapproval'),
-			     (2 ,N'NeedPricingApproval',N'NeedPricingApproval')");
+			     (2 ,N'NeedPricingApproval',N'NeedPricingApproval')
+SET IDENTITY_INSERT [Shared].[SLKP_ApprovalStatus] OFF");
         }
         
         public override void Down()

@@ -5,7 +5,6 @@ using System.CodeDom.Compiler;
 namespace HMIS.Shared.Migrations
 {
     
-    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
     public sealed partial class VM_Add_SLKP_VisitType : DbMigration
     {
         public override void Up()

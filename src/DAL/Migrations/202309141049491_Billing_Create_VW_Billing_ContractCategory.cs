@@ -3,7 +3,6 @@ namespace HMIS.Shared.Migrations
     using System.Data.Entity.Migrations;
     using System.CodeDom.Compiler;
     
-    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
     public sealed partial class Billing_Create_VW_Billing_ContractCategory : DbMigration
     {
         public override void Up()

@@ -13,8 +13,8 @@ namespace HMIS.Shared.Migrations
                     {
                         ID = c.Int(nullable: false),
                         Name = c.String(),
-                        Code = c.String(),
-                        DisplayCode = c.String(),
+                        DisplayEnName = c.String(),
+                        DisplayArName = c.String(),
                     })
                 .PrimaryKey(t => t.ID);
             

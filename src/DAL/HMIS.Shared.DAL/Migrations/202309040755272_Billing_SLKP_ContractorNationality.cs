@@ -12,8 +12,8 @@ namespace HMIS.Shared.Migrations
                 c => new
                     {
                         ID = c.Int(nullable: false),
-                        NameEN = c.String(),
-                        NameAR = c.String(),
+                        EnName = c.String(),
+                        ArName = c.String(),
                     })
                 .PrimaryKey(t => t.ID);
             

@@ -12,13 +12,13 @@ namespace HMIS.Shared.Migrations
                 c => new
                     {
                         ID = c.Short(nullable: false),
-                        ArName = c.String(),
-                        EnName = c.String(),
-                        FrequencyValue = c.Short(nullable: false),
-                        ArAbbreviation = c.String(),
-                        EnAbbreviation = c.String(),
-                        DailyFrequencyQuantity = c.Decimal(nullable: false, precision: 18, scale: 2),
-                        MonthlyFrequencyQuantity = c.Decimal(nullable: false, precision: 18, scale: 2),
+                        NameAr = c.String(),
+                        NameEn = c.String(),
+                        Order = c.Short(nullable: false),
+                        AbbreviationAr = c.String(),
+                        AbbreviationEn = c.String(),
+                        BaseUnitRatio = c.Decimal(nullable: false, precision: 18, scale: 2),
+                        LOSBaseUnitRatio = c.Decimal(nullable: false, precision: 18, scale: 2),
                     })
                 .PrimaryKey(t => t.ID);
         }

@@ -33,8 +33,8 @@ namespace HMIS.Shared.Migrations
                 c => new
                     {
                         ID = c.Int(nullable: false),
-                        Name = c.String(),
-                        Description = c.String(),
+                        EnName = c.String(),
+                        ArName = c.String(),
                     })
                 .PrimaryKey(t => t.ID);
             

@@ -12,16 +12,15 @@ namespace HMIS.Shared.Migrations
                 c => new
                     {
                         ID = c.Short(nullable: false),
-                        Code = c.String(),
-                        EnName = c.String(),
-                        ArName = c.String(),
+                        OrderStatusNameEn = c.String(),
+                        Color = c.String(),
+                        OrderStatusNameAr = c.String(),
                     })
                 .PrimaryKey(t => t.ID);
         }
         
         public override void Down()
         {
-            DropTable("Shared.VW_OR_ReservationData");
             DropTable("Shared.SLKP_OrderStatus");
         }
     }

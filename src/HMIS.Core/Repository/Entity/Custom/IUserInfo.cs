@@ -1,0 +1,6 @@
+namespace HMIS.Core.Repository.Entity.Custom
+{
+    public interface IUserInfo
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Data.Entity;
+
+namespace HMIS.Core.Repository.UnitOfWorks
+{
+    public interface IUnitOfWork
+    {
+        DbContext Context { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace HMIS.Shared.Model.Models.Billing
+{
+    public class SLKP_ApprovalStatus
+    {
+        public int ID { get; set; }
+        public string ArName { get; set; }
+        public string EnName { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace HMIS.Shared.Model.Models.Billing
+{
+    public class VW_Billing_Contract
+    {
+        public long ID { get; set; }
+        public string Code { get; set; }
+        public string EnName { get; set; }
+        public string ArName { get; set; }
+        public string Description { get; set; }
+        public long? EntityID { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace HMIS.Shared.Model.Models.OPD
+{
+    public class Vw_Opd_Appointment
+    {
+        public long ID { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+namespace HMIS.Shared.Model.Models.SC
+{
+    public class VW_SC_ProductUOM
+    {
+        public long ID { get; set; }
+        public string Code { get; set; }
+        public string EnName { get; set; }
+        public string ArName { get; set; }
+        public string Description { get; set; }
+        public decimal? Ratio { get; set; }
+        public bool IsActive { get; set; }
+        public bool IsDeleted { get; set; }
+        public long? EntityID { get; set; }
+        public long? UOMCategoryID { get; set; }
+        public int? ReferanceTypeID { get; set; }
+        public string ReferenceTypeArName { get; set; }
+        public string ReferenceTypeEnName { get; set; }
+    }
+}
