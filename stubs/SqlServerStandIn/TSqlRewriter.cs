@@ -247,18 +247,18 @@ namespace SqlServerStandIn
             var first = toks[i];
             var second = toks[Math.Min(Next(toks, i + 1), toks.Count - 1)];
             var alterTable = first.Is("ALTER") && second.Is("TABLE");
-            int depth = 0, caseDepth = 0, words = 1;
+            int depth = 0, caseDepth = 0;
             for (i++; i < toks.Count; i++)
             {
                 var t = toks[i];
-                if (t.Kind != Kind.Space) words++;
+                var next = toks[Math.Min(Next(toks, i + 1), toks.Count - 1)];
                 if (t.IsPunct("(")) depth++;
                 else if (t.IsPunct(")")) depth--;
                 else if (depth > 0 || t.Kind != Kind.Word) { if (depth == 0 && t.IsPunct(";")) break; }
                 else if (t.Is("CASE")) caseDepth++;
                 else if (t.Is("END") && caseDepth > 0) caseDepth--;
                 else if (t.Is("END")) break;
-                else if (caseDepth == 0 && Starters.Contains(t.Text) && !(alterTable && words == 4 && t.Is("DROP")) && !(first.Is("UPDATE") && t.Is("SET"))) break;
+                else if (caseDepth == 0 && Starters.Contains(t.Text) && !(alterTable && t.Is("DROP") && (next.Is("CONSTRAINT") || next.Is("COLUMN"))) && !(first.Is("UPDATE") && t.Is("SET"))) break;
             }
             return new Simple { Toks = toks.GetRange(start, i - start) };
         }
@@ -341,7 +341,7 @@ namespace SqlServerStandIn
             if (first.Is("ALTER") && second.Is("TABLE"))
             {
                 // SQLite cannot add or drop constraints of an existing table; its foreign keys are not enforced here.
-                if (w.Count > 3 && w[4].Is("CONSTRAINT")) yield break;
+                if (w.Count > 4 && w[4].Is("CONSTRAINT")) yield break;
                 if (w[3].Is("ADD") && !w[4].Is("COLUMN")) toks.Insert(toks.IndexOf(w[3]) + 1, new Tok(Kind.Word, " COLUMN"));
                 yield return Text(toks);
                 yield break;

@@ -13,7 +13,7 @@ using Xunit;
 namespace Shared.DAL.Tests
 {
     /// <summary>A new stand-in database file in a temp folder, migrated with the ef6 tool as the README does.</summary>
-    public sealed class StandInDatabase : IDisposable
+    public class StandInDatabase : IDisposable
     {
         private static string _current;
 
