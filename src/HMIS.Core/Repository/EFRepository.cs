@@ -9,12 +9,10 @@ namespace HMIS.Core.Repository
 {
     public class EFRepository<TEntity, TKey> : IRepository<TEntity, TKey> where TEntity : class
     {
-        protected readonly IUnitOfWork UnitOfWork;
         protected readonly DbSet<TEntity> DbSet;
 
         public EFRepository(IUnitOfWork unitOfWork)
         {
-            UnitOfWork = unitOfWork;
             DbSet = unitOfWork.Context.Set<TEntity>();
         }
 
