@@ -296,7 +296,6 @@ namespace SqlServerStandIn
         private static string InsertIfExists(string drop)
         {
             var words = drop.TrimStart().Split(new[] { ' ', '\t', '\r', '\n' }, 3, StringSplitOptions.RemoveEmptyEntries);
-            if (words.Length == 3 && words[2].StartsWith("IF EXISTS", StringComparison.OrdinalIgnoreCase)) return drop;
             return words[0] + " " + words[1] + " IF EXISTS " + words[2];
         }
 

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
-using HMIS.Core.Repository.UnitOfWorks;
 using Microsoft.Data.Sqlite;
-using Shared.DAL.Repository;
 using Xunit;
 
 namespace Shared.DAL.Tests
