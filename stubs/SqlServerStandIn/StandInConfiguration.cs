@@ -17,7 +17,6 @@ namespace SqlServerStandIn
         {
             SetProviderFactory(ProviderInvariantName, SqliteFactory.Instance);
             SetProviderServices(ProviderInvariantName, StandInProviderServices.Instance);
-            SetProviderServices("System.Data.SqlClient", SqlProviderServices.Instance);
             SetMigrationSqlGenerator(ProviderInvariantName, () => new SqlServerMigrationSqlGenerator());
             AddInterceptor(new TSqlRewriteInterceptor());
         }

@@ -52,12 +52,6 @@ namespace SqlServerStandIn
             }
         }
 
-        protected override void DbDeleteDatabase(DbConnection connection, int? commandTimeout, StoreItemCollection storeItemCollection)
-        {
-            SqliteConnection.ClearAllPools();
-            File.Delete(DataSource(connection));
-        }
-
         private static string DataSource(DbConnection connection)
         {
             return new SqliteConnectionStringBuilder(connection.ConnectionString).DataSource;

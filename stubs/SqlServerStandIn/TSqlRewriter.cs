@@ -18,12 +18,12 @@ namespace SqlServerStandIn
 
         private static readonly HashSet<string> Starters = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
-            "INSERT", "SET", "IF", "CREATE", "ALTER", "DROP", "BEGIN", "ELSE", "EXEC", "EXECUTE", "DELETE", "UPDATE", "DECLARE", "GO", "PRINT"
+            "INSERT", "SET", "IF", "CREATE", "ALTER", "DROP", "BEGIN", "ELSE", "EXEC", "EXECUTE", "DELETE", "GO"
         };
 
         private static readonly HashSet<string> TablePrefixes = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
-            "FROM", "JOIN", "INTO", "UPDATE", "TABLE", "VIEW", "REFERENCES", "INSERT", "DELETE"
+            "FROM", "JOIN", "INTO", "TABLE", "VIEW", "REFERENCES", "INSERT", "DELETE"
         };
 
         private static readonly HashSet<string> JoinWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
@@ -258,7 +258,7 @@ namespace SqlServerStandIn
                 else if (t.Is("CASE")) caseDepth++;
                 else if (t.Is("END") && caseDepth > 0) caseDepth--;
                 else if (t.Is("END")) break;
-                else if (caseDepth == 0 && Starters.Contains(t.Text) && !(alterTable && t.Is("DROP") && (next.Is("CONSTRAINT") || next.Is("COLUMN"))) && !(first.Is("UPDATE") && t.Is("SET"))) break;
+                else if (caseDepth == 0 && Starters.Contains(t.Text) && !(alterTable && t.Is("DROP") && next.Is("CONSTRAINT"))) break;
             }
             return new Simple { Toks = toks.GetRange(start, i - start) };
         }
@@ -341,7 +341,6 @@ namespace SqlServerStandIn
             {
                 // SQLite cannot add or drop constraints of an existing table; its foreign keys are not enforced here.
                 if (w.Count > 4 && w[4].Is("CONSTRAINT")) yield break;
-                if (w[3].Is("ADD") && !w[4].Is("COLUMN")) toks.Insert(toks.IndexOf(w[3]) + 1, new Tok(Kind.Word, " COLUMN"));
                 yield return Text(toks);
                 yield break;
             }
