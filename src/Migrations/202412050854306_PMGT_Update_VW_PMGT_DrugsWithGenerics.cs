@@ -18,14 +18,16 @@ create  VIEW [Shared].[VW_PMGT_DrugsWithGenerics]
 	-- ,STRING_AGG(CONCAT(Generic.EnName, ' ', StrengthUnit.[EnName]),',') as GenericEnNames
 	 ,STRING_AGG(CONCAT(ISNULL(Generic.EnName, ''), ' ', ISNULL(StrengthUnit.EnName, '')), ',') as GenericEnNames
 	  ,STRING_AGG(CONCAT(ISNULL(Generic.ArName, ''), ' ', ISNULL(StrengthUnit.ArName, '')), ',') as GenericArNames
-	 ,STRING_AGG(TherapeuticCategory.EnName,',') as TherapeuticEnNames
-	 ,STRING_AGG(TherapeuticCategory.ArName,',') as TherapeuticArNames
+	 ,STRING_AGG(TherapeuticCategory.EnNames,',') as TherapeuticEnNames
+	 ,STRING_AGG(TherapeuticCategory.ArNames,',') as TherapeuticArNames
   FROM [PMGT].[DrugGeneric]  as DrugGeneric
  LEFT JOIN [PMGT].[Drug] as d  ON DrugGeneric.[DrugID] = d.ID
  LEFT  JOIN [PMGT].[Generic] as Generic ON Generic.ID = DrugGeneric.GenericID
   LEFT JOIN [PMGT].[StrengthUnit] as StrengthUnit  ON StrengthUnit.ID = d.[StrengthUnitID]
-LEFT JOIN [PMGT].[GenericTherapeuticCategory] as GenericTherapeuticCategory  ON GenericTherapeuticCategory.[GenericID] =  DrugGeneric.GenericID
- LEFT JOIN [PMGT].[TherapeuticCategory] as TherapeuticCategory  ON TherapeuticCategory.ID =  GenericTherapeuticCategory.[TherapeuticCategoryID]
+LEFT JOIN (SELECT GenericTherapeuticCategory.[GenericID], STRING_AGG(TherapeuticCategory.EnName,',') as EnNames, STRING_AGG(TherapeuticCategory.ArName,',') as ArNames
+   FROM [PMGT].[GenericTherapeuticCategory] as GenericTherapeuticCategory
+   JOIN [PMGT].[TherapeuticCategory] as TherapeuticCategory  ON TherapeuticCategory.ID =  GenericTherapeuticCategory.[TherapeuticCategoryID]
+   GROUP BY GenericTherapeuticCategory.[GenericID]) as TherapeuticCategory  ON TherapeuticCategory.[GenericID] =  DrugGeneric.GenericID
  WHERE d.IsDeleted = 0
  GROUP BY  DrugGeneric.[DrugID]
 

@@ -24,6 +24,7 @@ namespace Shared.DAL.Tests
                 Assert.Contains("Applying explicit migration: 202412050854306_PMGT_Update_VW_PMGT_DrugsWithGenerics", database.Update());
                 Assert.Equal((long)MigrationCount, database.Scalar("SELECT COUNT(*) FROM [Shared.__MigrationHistory]"));
                 Assert.Equal(149, MigrationCount);
+                Assert.Equal(1L, database.Scalar("SELECT COUNT(*) FROM pragma_table_info('Shared.VW_CPOE_DentalOrders') WHERE name = 'ToothNo'"));
 
                 using (var context = database.Context())
                 {
@@ -64,6 +65,41 @@ namespace Shared.DAL.Tests
 
                 database.Update("0");
                 Assert.Equal(0L, database.Scalar("SELECT COUNT(*) FROM sqlite_master WHERE name IN ('Shared.__MigrationHistory', 'Shared.SLKP_VisitType', 'Shared.SLKP_OrderStatus', 'Shared.CISConfigurations')"));
+            }
+        }
+
+        [Fact]
+        public void UpdateToEachTargetLeavesItsViewsGivingEachRowOnceWithItsOwnLinkedRows()
+        {
+            using (var database = new StandInDatabase())
+            {
+                database.Update("202308291513397_Billing_Create_VW_Billing_PatientTransaction");
+                // Transaction 1 has the second of its contractor's two letters; cash transaction 2 has no contractor, contract or letter.
+                database.Execute(@"
+                    INSERT INTO [Billing.PatientTransaction] (ID, ContractorID, ContractID, CoverLetterID, FinancialStatusID, IsDeleted) VALUES (1, 5, 6, 12, 2, 0), (2, NULL, NULL, NULL, 1, 0);
+                    INSERT INTO [Billing.PatientTransactionDetail] (ID) VALUES (1), (2);
+                    INSERT INTO [Billing.CoverLetter] (ID, ContractorID, Code, ContractorIssuanceDate, TimeUnitID) VALUES (11, 5, 'L-11', '2023-01-01', 1), (12, 5, 'L-12', '2023-02-01', 1);
+                    INSERT INTO [Billing.SLKP_TimeUnit] (ID, EnName) VALUES (1, 'Day');
+                    INSERT INTO [Billing.Contractor] (ID, EnName, IsDeleted) VALUES (5, 'Insurer', 0);
+                    INSERT INTO [Billing.Contract] (ID, EnName, IsDeleted) VALUES (6, 'Gold', 0);
+                    INSERT INTO [Shared.SLKP_PriceListCategory] (ID, EnName) VALUES (1, 'Cash'), (2, 'Insured');
+                    INSERT INTO [ER.PatientTransaction] (ID, RoomID) VALUES (70, 7);");
+                const string letters = "SELECT group_concat(BillingTransactionId || ':' || IFNULL(ContractorIssuanceDate, ''), ' ') FROM (SELECT * FROM [Shared.VW_Billing_PatientTransaction] ORDER BY 1)";
+                foreach (var (target, sql, expected) in new[]
+                {
+                    ("202308291513397_Billing_Create_VW_Billing_PatientTransaction", letters, "1:2023-02-01 2:"),
+                    ("202309061316350_Billing_Alter_View_Add_IsDeletedFilter", letters, "1:2023-02-01 2:"),
+                    ("202309081243381_ER_Alter_VW_ER_TriageDetails", "SELECT ID || ':' || RoomID FROM [Shared.VW_ER_TriageDetails]", "70:7"),
+                    ("202309081332014_ER_Alter_VW_ER_TriageDetails_AddPatientPhone", "SELECT ID || ':' || RoomID FROM [Shared.VW_ER_TriageDetails]", "70:7"),
+                    ("202309111458334_Billing_Alter_VW_Billing_PatientTransaction_addCoverLetterCode", letters.Replace("ContractorIssuanceDate", "CoverLetterCode"), "1:L-12 2:"),
+                    ("202309130910256_Billing_Create_VW_Billing_Contractor", "SELECT group_concat(EnName) FROM [Shared.VW_Billing_Contractor]", "Insurer"),
+                    ("202309131152054_Billing_Alter_VW_Billing_ContractorSetup_add_CotractTypeID", "SELECT group_concat(PatientTransactionID) FROM [Shared.VW_Billing_ContractorSetup]", "1,2"),
+                    ("202310081157129_Billing_Alter_VW_PatientTransaction_alter_col_CoverLetterContractorCode", letters, "1:2023-02-01 2:"),
+                })
+                {
+                    database.Update(target);
+                    Assert.Equal(target + " " + expected, target + " " + database.Scalar(sql));
+                }
             }
         }
 

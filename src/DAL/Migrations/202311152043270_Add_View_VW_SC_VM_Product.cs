@@ -55,7 +55,7 @@ namespace HMIS.Shared.Migrations
                 JOIN SC.SLKP_ProductClassification as ProductClassification
                 ON  ProductCategory.ProductClassificationID = ProductClassification.ID
                 JOIN SC.ProductUOM as ProductUOM
-                ON Product.UOMCategoryID = ProductUOM.UOMCategoryID
+                ON ProductUOM.ID = Product.StockUOMID
             ");
         }
         

@@ -42,10 +42,10 @@ SELECT [PatientTransaction].[ID] as BillingTransactionId
   FROM [Billing].[PatientTransaction] as [PatientTransaction]
   JOIN [Billing].[PatientTransactionDetail] as [PatientTransactionDetail]
   ON [PatientTransactionDetail].ID = [PatientTransaction].ID
-    JOIN [Billing].[CoverLetter] as CoverLetter
-  ON CoverLetter.ContractorID = PatientTransaction.ContractorID
+    LEFT JOIN [Billing].[CoverLetter] as CoverLetter
+  ON CoverLetter.ID = PatientTransaction.CoverLetterID
 
-      JOIN [Billing].[SLKP_TimeUnit] as TimeUnit
+      LEFT JOIN [Billing].[SLKP_TimeUnit] as TimeUnit
   ON TimeUnit.ID = CoverLetter.TimeUnitID 
     WHERE [PatientTransaction].IsDeleted = 0
 

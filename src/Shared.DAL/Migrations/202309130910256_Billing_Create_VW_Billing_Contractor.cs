@@ -21,7 +21,7 @@ END
 					[ArName],
 					[Description],
 					EntityID
-					 from [Billing].[Contract]
+					 from [Billing].[Contractor]
 ");
         }
         

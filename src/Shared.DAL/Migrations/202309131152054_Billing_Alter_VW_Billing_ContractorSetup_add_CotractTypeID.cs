@@ -82,8 +82,8 @@ ON PriceListCategory.ID = FinancialStatusID
 
 WHERE 
 PatientTransaction.IsDeleted = 0 
-AND Contractor.IsDeleted = 0
-AND [Contract].IsDeleted = 0
+AND ISNULL(Contractor.IsDeleted, 0) = 0
+AND ISNULL([Contract].IsDeleted, 0) = 0
 ");
         }
         

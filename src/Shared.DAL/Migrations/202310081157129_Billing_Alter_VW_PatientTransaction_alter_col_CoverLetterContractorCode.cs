@@ -45,7 +45,7 @@ SELECT [PatientTransaction].[ID] as BillingTransactionId
    LEFT JOIN [Billing].[CoverLetter] as CoverLetter
   ON CoverLetter.ID = PatientTransaction.CoverLetterID
 
-      JOIN [Billing].[SLKP_TimeUnit] as TimeUnit
+      LEFT JOIN [Billing].[SLKP_TimeUnit] as TimeUnit
   ON TimeUnit.ID = CoverLetter.TimeUnitID 
     WHERE [PatientTransaction].IsDeleted = 0 
 ");

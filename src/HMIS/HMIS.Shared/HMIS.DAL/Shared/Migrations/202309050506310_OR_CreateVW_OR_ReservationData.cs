@@ -64,8 +64,6 @@ join [MPI].[SLKP_Gender] as G on P.GenderID = G.ID
 
 join [MedStp].[Physician] as ph on ph.ID = Res.AdmittingPhysicianID
 
-join [MedStp].[PhysicianSpecialty]  as PhSpec on PhSpec.PhysicianID = ph.ID
-
 join [OR].[HospitalStructure] as HS on HS.ID = Res.RoomID
 
 join [OR].[SKLP_Status]  as ResStatus on ResStatus.ID = Res.StatusID
