@@ -85,12 +85,13 @@ namespace Shared.DAL.Tests
                     INSERT INTO [Shared.SLKP_PriceListCategory] (ID, EnName) VALUES (1, 'Cash'), (2, 'Insured');
                     INSERT INTO [ER.PatientTransaction] (ID, RoomID) VALUES (70, 7);");
                 const string letters = "SELECT group_concat(BillingTransactionId || ':' || IFNULL(ContractorIssuanceDate, ''), ' ') FROM (SELECT * FROM [Shared.VW_Billing_PatientTransaction] ORDER BY 1)";
+                const string rooms = "SELECT ID || ':' || RoomID FROM [Shared.VW_ER_TriageDetails]";
                 foreach (var (target, sql, expected) in new[]
                 {
                     ("202308291513397_Billing_Create_VW_Billing_PatientTransaction", letters, "1:2023-02-01 2:"),
                     ("202309061316350_Billing_Alter_View_Add_IsDeletedFilter", letters, "1:2023-02-01 2:"),
-                    ("202309081243381_ER_Alter_VW_ER_TriageDetails", "SELECT ID || ':' || RoomID FROM [Shared.VW_ER_TriageDetails]", "70:7"),
-                    ("202309081332014_ER_Alter_VW_ER_TriageDetails_AddPatientPhone", "SELECT ID || ':' || RoomID FROM [Shared.VW_ER_TriageDetails]", "70:7"),
+                    ("202309081243381_ER_Alter_VW_ER_TriageDetails", rooms, "70:7"),
+                    ("202309081332014_ER_Alter_VW_ER_TriageDetails_AddPatientPhone", rooms, "70:7"),
                     ("202309111458334_Billing_Alter_VW_Billing_PatientTransaction_addCoverLetterCode", letters.Replace("ContractorIssuanceDate", "CoverLetterCode"), "1:L-12 2:"),
                     ("202309130910256_Billing_Create_VW_Billing_Contractor", "SELECT group_concat(EnName) FROM [Shared.VW_Billing_Contractor]", "Insurer"),
                     ("202309131152054_Billing_Alter_VW_Billing_ContractorSetup_add_CotractTypeID", "SELECT group_concat(PatientTransactionID) FROM [Shared.VW_Billing_ContractorSetup]", "1,2"),
