@@ -6,7 +6,7 @@ namespace HMIS.Shared.Migrations
     using System.Resources;
     
     [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
-    public sealed partial class Create_VW_Security_User : DbMigration, IMigrationMetadata
+    public sealed partial class Create_VW_Security_User : IMigrationMetadata
     {
         private readonly ResourceManager Resources = new ResourceManager(typeof(Create_VW_Security_User));
         

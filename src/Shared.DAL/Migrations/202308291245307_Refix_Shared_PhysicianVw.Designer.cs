@@ -6,7 +6,7 @@ namespace HMIS.Shared.Migrations
     using System.Resources;
     
     [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
-    public sealed partial class Refix_Shared_PhysicianVw : DbMigration, IMigrationMetadata
+    public sealed partial class Refix_Shared_PhysicianVw : IMigrationMetadata
     {
         private readonly ResourceManager Resources = new ResourceManager(typeof(Refix_Shared_PhysicianVw));
         

@@ -6,7 +6,7 @@ namespace HMIS.Shared.Migrations
     using System.Resources;
     
     [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
-    public sealed partial class SC_Create_VW_Billing_ContractorSetup : DbMigration, IMigrationMetadata
+    public sealed partial class SC_Create_VW_Billing_ContractorSetup : IMigrationMetadata
     {
         private readonly ResourceManager Resources = new ResourceManager(typeof(SC_Create_VW_Billing_ContractorSetup));
         

@@ -6,7 +6,7 @@ namespace HMIS.Shared.Migrations
     using System.Resources;
     
     [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
-    public sealed partial class Billing_Create_VW_Billing_PatientTransaction : DbMigration, IMigrationMetadata
+    public sealed partial class Billing_Create_VW_Billing_PatientTransaction : IMigrationMetadata
     {
         private readonly ResourceManager Resources = new ResourceManager(typeof(Billing_Create_VW_Billing_PatientTransaction));
         
