@@ -34,7 +34,7 @@ CREATE TABLE [CPOE.AdmissionOrderLine] ([AdmissionDrID] bigint, [AdmissionOrderL
 CREATE TABLE [CPOE.AuthorizationData] ([ID] bigint, [ApprovedAmount] decimal(18,2), [ApprovedQTY] decimal(18,3), [BillingApprovalstatusID] int, [DocumentDate] datetime, [DocumentNo] nvarchar(50));
 CREATE TABLE [CPOE.DentalOrder] ([OrderId] bigint, [Surface] nvarchar(50), [SurfaceID] bigint, [ToothNo] nvarchar(50), [ToothNoID] bigint, [TreatmentAreaArName] nvarchar(250), [TreatmentAreaEnName] nvarchar(250), [TreatmentAreaID] bigint);
 CREATE TABLE [CPOE.MedicationOrderLine] ([AllowAlternatives] bit, [CreatedBy] bigint, [CreatedDate] datetime, [MedicationOrderLineId] bigint, [MedicationOrderLineStatusId] int, [ParentOrderLineId] bigint, [RelatedOrderlineID] bigint, [TotalAcceptedQty] decimal(18,3), [TotalPerformedQty] decimal(18,3), [TotalRequestQty] decimal(18,3), [TradeId] bigint);
-CREATE TABLE [CPOE.MedicationOrderLineDetails] ([MedicationOrderLineId] bigint, [QuantityOfMeasure] decimal(18,3), [QuantityUnitOfMeasure] decimal(18,3));
+CREATE TABLE [CPOE.MedicationOrderLineDetails] ([MedicationOrderLineDetailsId] bigint, [MedicationOrderLineId] bigint, [QuantityOfMeasure] decimal(18,3), [QuantityUnitOfMeasure] decimal(18,3));
 CREATE TABLE [CPOE.Order] ([OrderId] bigint, [PatientId] bigint, [VisitId] bigint);
 CREATE TABLE [CPOE.OrderLine] ([EntityID] bigint, [Notes] nvarchar, [OrderId] bigint, [OrderLineId] bigint);
 CREATE TABLE [CPOE.Orders] ([ID] bigint, [ByNphies] bit, [CreatedBy] bigint, [CreatedByUserAgent] nvarchar(500), [CreatedDate] datetime, [CreationOrderModuleId] int, [Details] nvarchar, [DetailsAr] nvarchar, [DurationUnitId] int, [DurationValue] int, [EntityID] bigint, [FrequencyUnitId] int, [FrequencyValue] int, [IsMain] bit, [ModifiedTS] rowversion, [Note_Indication] nvarchar, [OldOrderlineId] bigint, [OrderSpecialityId] int, [PackageId] bigint, [ParentId] bigint, [PatientId] bigint, [PhysicianId] bigint, [ProductClassificationId] int, [ProductId] bigint, [Quanity] decimal(18,3), [ReceptionistNotes] nvarchar, [ReferenceId] bigint, [ReferenceTypeId] int, [RelatedNeedId] bigint, [ResultTypeId] int, [ServiceTransactionsId] bigint, [StartDate] datetime, [StatusId] int, [TotalAccepted] decimal(18,3), [TotalCharged] decimal(18,3), [TotalPerformed] decimal(18,3), [TotalRequest] decimal(18,3), [UnitMeasureId] bigint, [UpdatedBy] bigint, [UpdatedByUserAgent] nvarchar(500), [UpdatedDate] datetime, [UrgencyId] int, [VisitClassificationId] int, [VisitId] bigint);
@@ -52,7 +52,7 @@ CREATE TABLE [Finance.InvoiceGroup] ([Id] bigint, [ArName] nvarchar(250), [Code]
 CREATE TABLE [Finance.Payment] ([Id] bigint, [Amount] decimal(18,2), [CreatedBy] bigint, [CreatedDate] datetime, [EntityID] bigint, [IsDeleted] bit, [Notes] nvarchar, [PaymentSourceId] int);
 CREATE TABLE [Finance.PaymentCash] ([CashPointId] bigint, [PaymentId] bigint);
 CREATE TABLE [Finance.PaymentVisitManagement] ([BankCommission] decimal(18,2), [BankID] bigint, [BatchID] bigint, [PaymentId] bigint, [PaymentTypeId] int, [VisitId] bigint);
-CREATE TABLE [Finance.VMPaymentMethodsMapping] ([AllowCreditCard] bit, [BankAccountID] bigint, [CashPointID] bigint);
+CREATE TABLE [Finance.VMPaymentMethodsMapping] ([AllowCreditCard] bit, [BankAccountID] bigint, [CashPointID] bigint, [IsDeleted] bit);
 CREATE TABLE [HR.Employee] ([ID] bigint, [ArName] nvarchar(250), [EnName] nvarchar(250), [PositionID] bigint);
 CREATE TABLE [HR.Job] ([ID] bigint, [TypeID] int);
 CREATE TABLE [HR.Position] ([ArName] nvarchar(250), [EnName] nvarchar(250), [JobID] bigint, [LocalId] bigint);

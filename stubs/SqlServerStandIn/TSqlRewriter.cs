@@ -430,9 +430,9 @@ namespace SqlServerStandIn
                     toks.RemoveRange(i, toks.FindIndex(next, x => x.IsPunct(")")) + 1 - i);
                     toks.Insert(i, new Tok(Kind.Word, "datetime('now', 'localtime')"));
                 }
-                else if (t.Is("DATEDIFF") && next < toks.Count && toks[next].IsPunct("("))
+                else if (t.Is("CONVERT") && next < toks.Count && toks[next].IsPunct("("))
                 {
-                    DateDiff(toks, i, next);
+                    Convert(toks, i, next);
                 }
                 else if (t.Is("CAST") && next < toks.Count && toks[next].IsPunct("("))
                 {
@@ -519,17 +519,17 @@ namespace SqlServerStandIn
             return args;
         }
 
-        // DATEDIFF(DAY, a, b) counts the day boundaries between a and b.
-        private static void DateDiff(List<Tok> toks, int i, int open)
+        // CONVERT(type, x) casts x; CONVERT(char(8), x, 112) writes the date x as yyyymmdd.
+        private static void Convert(List<Tok> toks, int i, int open)
         {
             int close;
             var args = Arguments(toks, open, out close);
-            var unit = Text(args[0]).Trim();
-            if (args.Count != 3 || !unit.Equals("DAY", StringComparison.OrdinalIgnoreCase))
+            var value = Text(Transform(args[1]));
+            if (args.Count == 3 && Text(args[2]).Trim() != "112")
             {
-                throw new NotSupportedException("SQL Server stand-in: unsupported DATEDIFF unit: " + unit);
+                throw new NotSupportedException("SQL Server stand-in: unsupported CONVERT style: " + Text(args[2]).Trim());
             }
-            var text = "CAST(julianday(date(" + Text(Transform(args[2])) + ")) - julianday(date(" + Text(Transform(args[1])) + ")) AS INTEGER)";
+            var text = args.Count == 3 ? "strftime('%Y%m%d', " + value + ")" : "CAST(" + value + " AS " + Text(args[0]).Trim() + ")";
             toks.RemoveRange(i, close + 1 - i);
             toks.Insert(i, new Tok(Kind.Word, text));
         }

@@ -45,6 +45,8 @@ namespace Shared.DAL.Tests
                     Assert.Equal(new[] { 0, 1, 2 }, context.SLKP_ApprovalStatus.OrderBy(s => s.ID).Select(s => s.ID).ToArray());
                     Assert.Equal("InPatient", context.SLKP_VisitClassification.Include(c => c.SLKP_VisitClassificationCategory)
                         .Single(c => c.ID == 2).SLKP_VisitClassificationCategory.CategoryNameEn);
+                    Assert.Null(context.SLKP_VisitClassification.Single(c => c.ID == 3).AbbrColor);
+                    Assert.Contains("'xlsx'", context.SLKP_ProductContractorErrorMessage.Single(m => m.ID == 3).EnName);
                 }
 
                 Assert.Contains("No pending explicit migrations", database.Update());
@@ -63,6 +65,13 @@ namespace Shared.DAL.Tests
                 Assert.Equal(target, database.Scalar("SELECT MAX(MigrationId) FROM [Shared.__MigrationHistory]"));
                 Assert.Equal((long)MigrationCount - 2, database.Scalar("SELECT COUNT(*) FROM [Shared.__MigrationHistory]"));
 
+                // Rolling back a migration that altered a view restores the view as it stood before.
+                database.Update("202308301123453_SC_ALTER_VW_SC_Product");
+                Assert.Equal(2L, database.Scalar("SELECT COUNT(*) FROM sqlite_master WHERE name IN ('Shared.VW_SC_Product', 'Shared.VW_CPOE_CachedOrderline')"));
+                database.Update("202308291059351_SC_Create_VW_SC_Product");
+                Assert.Equal("ProductID", database.Scalar("SELECT name FROM pragma_table_info('Shared.VW_SC_Product') WHERE cid = 0"));
+                Assert.Equal(0L, database.Scalar("SELECT COUNT(*) FROM pragma_table_info('Shared.VW_CPOE_CachedOrderline') WHERE name = 'DocNumber'"));
+
                 database.Update("0");
                 Assert.Equal(0L, database.Scalar("SELECT COUNT(*) FROM sqlite_master WHERE name IN ('Shared.__MigrationHistory', 'Shared.SLKP_VisitType', 'Shared.SLKP_OrderStatus', 'Shared.CISConfigurations')"));
             }
@@ -73,7 +82,7 @@ namespace Shared.DAL.Tests
         {
             using (var database = new StandInDatabase())
             {
-                database.Update("202308291513397_Billing_Create_VW_Billing_PatientTransaction");
+                database.Update("202308081111076_CreateVmCashPoint");
                 // Transaction 1 has the second of its contractor's two letters; cash transaction 2 has no contractor, contract or letter.
                 database.Execute(@"
                     INSERT INTO [Billing.PatientTransaction] (ID, ContractorID, ContractID, CoverLetterID, FinancialStatusID, IsDeleted) VALUES (1, 5, 6, 12, 2, 0), (2, NULL, NULL, NULL, 1, 0);
@@ -83,11 +92,15 @@ namespace Shared.DAL.Tests
                     INSERT INTO [Billing.Contractor] (ID, EnName, IsDeleted) VALUES (5, 'Insurer', 0);
                     INSERT INTO [Billing.Contract] (ID, EnName, IsDeleted) VALUES (6, 'Gold', 0);
                     INSERT INTO [Shared.SLKP_PriceListCategory] (ID, EnName) VALUES (1, 'Cash'), (2, 'Insured');
-                    INSERT INTO [ER.PatientTransaction] (ID, RoomID) VALUES (70, 7);");
+                    INSERT INTO [ER.PatientTransaction] (ID, RoomID) VALUES (70, 7);
+                    INSERT INTO [Finance.CashPoint] (ID, IsDeleted) VALUES (3, 0), (4, 0);
+                    INSERT INTO [Finance.VMPaymentMethodsMapping] (CashPointID, BankAccountID, IsDeleted) VALUES (3, 7, 1), (4, 8, 0);");
                 const string letters = "SELECT group_concat(BillingTransactionId || ':' || IFNULL(ContractorIssuanceDate, ''), ' ') FROM (SELECT * FROM [Shared.VW_Billing_PatientTransaction] ORDER BY 1)";
                 const string rooms = "SELECT ID || ':' || RoomID FROM [Shared.VW_ER_TriageDetails]";
                 foreach (var (target, sql, expected) in new[]
                 {
+                    // Cash point 3's only payment mapping is deleted.
+                    ("202308081111076_CreateVmCashPoint", "SELECT group_concat(ID || ':' || IFNULL(BankID, ''), ' ') FROM (SELECT * FROM [Shared.Vw_Finance_CashPoint] ORDER BY 1)", "3: 4:8"),
                     ("202308291513397_Billing_Create_VW_Billing_PatientTransaction", letters, "1:2023-02-01 2:"),
                     ("202309061316350_Billing_Alter_View_Add_IsDeletedFilter", letters, "1:2023-02-01 2:"),
                     ("202309081243381_ER_Alter_VW_ER_TriageDetails", rooms, "70:7"),

@@ -33,7 +33,8 @@ namespace Shared.DAL.Tests
                 INSERT INTO [MPI.SLKP_BloodGroup] (ID, Name) VALUES (3, 'O+');
                 INSERT INTO [MPI.Patient] (ID, Code, EnFirstName, EnSecondName, EnThridName, EnLastName, GenderID, NationalityID, BloodGroupID, DateOfBirth, IsActive)
                 VALUES (10, 'P-10', 'Omar', 'Ali', 'Hassan', 'Said', 1, 5, 3, '2000-01-01', 1),
-                       (11, 'P-11', 'Mona', 'Adel', 'Samir', 'Farid', 2, NULL, NULL, date('now', '-30 years', '-1 day'), 0);");
+                       (11, 'P-11', 'Mona', 'Adel', 'Samir', 'Farid', 2, NULL, NULL, date('now', '-30 years', '-1 day'), 0),
+                       (13, 'P-13', 'Adam', 'Omar', 'Ali', 'Hassan', 1, NULL, NULL, date('now', '-1 year'), 1);");
             using (var context = _database.Context())
             {
                 var repository = new VW_MPI_PatientRepository(new UnitOfWork(context));
@@ -47,6 +48,7 @@ namespace Shared.DAL.Tests
                 Assert.Equal("Egyptian", repository.GetPatientByID(10).NationalityEnName);
                 Assert.Equal("O+", repository.GetPatientByID(10).BloodGroup);
                 Assert.Null(repository.GetPatientByID(12));
+                Assert.Equal(1m, repository.GetPatientByID(13).Age);
             }
         }
 

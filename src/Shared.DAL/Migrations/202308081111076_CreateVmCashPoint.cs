@@ -18,10 +18,10 @@ namespace HMIS.Shared.Migrations
                            VMPayment.[BankAccountID] as BankID
                     FROM [Finance].[VMPaymentMethodsMapping] as VMPayment
                     Right JOIN [Finance].[CashPoint] as CashPoint ON 
-                           VMPayment.[CashPointID] = CashPoint.[ID]
-                    Where   (VMPayment.[IsDeleted] is null or
-                             VMPayment.[IsDeleted] = 0) and
-		                    (CashPoint.[IsDeleted] is null or 
+                           VMPayment.[CashPointID] = CashPoint.[ID] and
+                           (VMPayment.[IsDeleted] is null or
+                             VMPayment.[IsDeleted] = 0)
+                    Where   (CashPoint.[IsDeleted] is null or 
                              CashPoint.[IsDeleted] = 0)
             ");
         }

@@ -26,7 +26,7 @@ Select
 	   IdentificationValue,
 	   MainPhone AS PatientPhone ,
 	   DateOfBirth AS PatientDateOfBirth,
-	   FLOOR(DATEDIFF(DAY, DateOfBirth, GETDATE()) / 365.25) AS Age,
+	   FLOOR((CONVERT(int, CONVERT(char(8), GETDATE(), 112)) - CONVERT(int, CONVERT(char(8), DateOfBirth, 112))) / 10000.0) AS Age,
 	   MaritalStatusSLKP.ArName AS MaritalStatusAr,
 	   MaritalStatusSLKP.EnName AS MaritalStatusEn,
 	   BloodGroupSLKP.Name AS BloodGroup

@@ -61,10 +61,55 @@ ON  ProductStockUOM.ID = Product.StockUOMID
         public override void Down()
         {
             Sql(@"
-   IF EXISTS (SELECT * FROM sys.views WHERE name = 'VW_SC_Product' AND type = 'V' AND schema_id = (SELECT TOP 1 schema_id FROM sys.schemas WHERE name = 'Shared'))
-BEGIN
-DROP VIEW [Shared].[VW_SC_Product]
-END");
+ALTER VIEW [Shared].[VW_SC_Product]
+AS
+SELECT 
+Product.ID as ProductID,
+Product.Code as ProductCode,
+Product.CodePrefix as ProductCodePrefix,
+Product.EnName as ProductEnName,
+Product.ArName as ProductArName,
+Product.[Description] as ProductDescription,
+Product.IsActive as IsActive,
+Product.IsDeleted as IsDeleted,
+
+ProductCategory.ID as ProductCategoryID,
+ProductCategory.EnName as ProductCategoryEnName,
+ProductCategory.ArName as ProductCategoryArName,
+
+ProductClassification.ID as ProductClassificationID,
+ProductClassification.EnName as ProductClassificationEnName,
+ProductClassification.ArName as ProductClassificationArName,
+
+ProductSalesUOM.ID as ProductSalesUOMID,
+ProductSalesUOM.EnName as SalesUOMEnName,
+ProductSalesUOM.ArName as SalesUOMArName,
+
+ProductPurchaseUOM.ID as PurchaseUOMID,
+ProductPurchaseUOM.EnName as PurchaseUOMEnName,
+ProductPurchaseUOM.ArName as PurchaseUOMArName,
+
+ProductStockUOM.ID as ProductStockUOMID,
+ProductStockUOM.EnName as ProductStockUOMEnName,
+ProductStockUOM.ArName as ProductStockUOMArName
+
+
+FROM  SC.Product as Product
+JOIN SC.ProductCategory as ProductCategory
+ON Product.ProductCategoryID = ProductCategory.ID
+JOIN SC.SLKP_ProductClassification as ProductClassification
+ON  ProductCategory.ProductClassificationID = ProductClassification.ID
+
+JOIN SC.ProductUOM as ProductSalesUOM
+ON  ProductSalesUOM.ID = Product.SalesUOMID
+
+JOIN SC.ProductUOM as ProductPurchaseUOM
+ON  ProductPurchaseUOM.ID = Product.PurchaseUOMID
+
+JOIN SC.ProductUOM as ProductStockUOM
+ON  ProductStockUOM.ID = Product.StockUOMID
+
+");
         }
     }
 }

@@ -123,8 +123,60 @@ LEFT JOIN [CPOE].[AuthorizationData] AS AuthData ON O.MedicationOrderLineId=Auth
         public override void Down()
         {
             Sql(@"
- DROP VIEW [Shared].[VW_CPOE_CachedOrderline]
-");
+                ALTER view [Shared].[VW_CPOE_CachedOrderline]
+                AS 
+                SELECT
+                O.ID as OrderId,
+	            o.ParentId as ParentOrderLineID,
+	            o.CreatedBy as OrderedByID,
+	            o.PhysicianId as RequestedByPhysicianID,
+	            o.TotalPerformed as PerformedQuantity,
+		        o.TotalRequest as RequestedQuantity,
+	            o.TotalAccepted as AcceptedQuantity,
+	            o.UnitMeasureId as OrderedUnitID,
+	            PU.Name as OrderedUnitEnName,
+	            PU.ArName as OrderedUnitArName,
+	            null as OldOrderlineID,
+	            o.ProductClassificationId as OrderlineTypeID,
+	            o.Quanity as OrderedServiceDose,
+                OS.OrderStatusNameAr as OrderStatusArabicName,
+                OS.OrderStatusNameEn as OrderStatusEnglishName,
+                OS.OrderStatusId as OrderStatusId,
+                P.ArName as OrderedServiceNameAr,
+                P.Name as OrderedServiceNameEn,
+                P.Code as OrderedServiceCode,
+                null as isalternative    
+                FROM [CPOE].[Orders] as O inner join [CPOE].[SLKP_OrderStatus] as OS on O.StatusId = OS.OrderStatusId
+                inner join [PMGT].[Product] as P on O.[ProductId] = P.ID
+                inner join [PMGT].[ProductUOM] as PU on O.UnitMeasureId= PU.ID
+                UNION all 
+                SELECT
+                O.MedicationOrderLineId as OrderId,
+	            o.ParentOrderLineId as ParentOrderLineID,
+	            o.CreatedBy as OrderedByID,
+	            null as RequestedByPhysicianID,
+	            o.TotalPerformedQty as PerformedQuantity,
+		        o.TotalRequestQty as RequestedQuantity,
+	            o.TotalAcceptedQty as AcceptedQuantity,
+	            MD.QuantityUnitOfMeasure as OrderedUnitID,
+	            PU.Name as OrderedUnitEnName,
+	            PU.ArName as OrderedUnitArName,
+	            o.RelatedOrderlineID as OldOrderlineID,
+	            1 as OrderlineTypeID,
+	            MD.QuantityOfMeasure as OrderedServiceDose,
+                OS.OrderStatusNameAr as OrderStatusArabicName,
+                OS.OrderStatusNameEn as OrderStatusEnglishName,
+                OS.OrderStatusId as OrderStatusId,
+                P.ArName as OrderedServiceNameAr,
+                P.Name as OrderedServiceNameEn,
+                P.Code as OrderedServiceCode,
+                O.AllowAlternatives as isalternative    
+                FROM [CPOE].[MedicationOrderLine] as O 
+                inner join [CPOE].[SLKP_OrderStatus] as OS on O.MedicationOrderLineStatusId = OS.OrderStatusId
+                inner join [PMGT].[Product] as P on O.TradeId = P.ID
+                inner join [CPOE].[MedicationOrderLineDetails] as MD on O.MedicationOrderLineId = MD.MedicationOrderLineDetailsId
+                inner join [PMGT].[ProductUOM] as PU on MD.QuantityUnitOfMeasure= PU.ID              
+            ");
         }
     }
 }

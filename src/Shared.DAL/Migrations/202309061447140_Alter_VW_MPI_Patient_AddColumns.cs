@@ -47,7 +47,7 @@ namespace HMIS.Shared.Migrations
                       	   MainPhone AS PatientPhone ,
                       	   DateOfBirth AS PatientDateOfBirth,
                       	   DateOfDeath AS PatientDateOfDeath,
-                      	   FLOOR(DATEDIFF(DAY, DateOfBirth, GETDATE()) / 365.25) AS Age,
+                      	   FLOOR((CONVERT(int, CONVERT(char(8), GETDATE(), 112)) - CONVERT(int, CONVERT(char(8), DateOfBirth, 112))) / 10000.0) AS Age,
                       	   MaritalStatusSLKP.ArName AS MaritalStatusAr,
                       	   MaritalStatusSLKP.EnName AS MaritalStatusEn,
                       	   BloodGroupSLKP.Name AS BloodGroup,

@@ -8,7 +8,7 @@ namespace HMIS.Shared.Migrations
         {
             Sql(@"INSERT [Shared].[SLKP_ProductContractorErrorMessage] ([ID], [EnName], [ArName]) VALUES (1, N'File is uploaded successfully', N'تم رفع البيانات بنجاح')
 INSERT [Shared].[SLKP_ProductContractorErrorMessage] ([ID], [EnName], [ArName]) VALUES (2, N'Faliure', N'Faliure')
-INSERT [Shared].[SLKP_ProductContractorErrorMessage] ([ID], [EnName], [ArName]) VALUES (3, N'Please upload valid excel file in''xls'' format', N'''xlsx'' يرحى تحميل ملف اكسل صالح بتنسيق')
+INSERT [Shared].[SLKP_ProductContractorErrorMessage] ([ID], [EnName], [ArName]) VALUES (3, N'Please upload valid excel file in ''xlsx'' format', N'''xlsx'' يرحى تحميل ملف اكسل صالح بتنسيق')
 INSERT [Shared].[SLKP_ProductContractorErrorMessage] ([ID], [EnName], [ArName]) VALUES (4, N'Excel file empty', N'ملف اكسل فارغ')
 INSERT [Shared].[SLKP_ProductContractorErrorMessage] ([ID], [EnName], [ArName]) VALUES (5, N'Not same downloaded file', N'الملف غير مطابق للملف المحمل')
 INSERT [Shared].[SLKP_ProductContractorErrorMessage] ([ID], [EnName], [ArName]) VALUES (6, N'Some data needs to be reviewed', N'برجاء مراجعة البيانات')

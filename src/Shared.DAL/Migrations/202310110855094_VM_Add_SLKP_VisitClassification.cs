@@ -62,7 +62,7 @@ namespace HMIS.Shared.Migrations
              VALUES
              (1, N'عيادات خارجية', 'Outpatient','ViewOutpatient',(select ID from Shared.SLKP_VisitClassificationCategory where ID=1),'#cc7e17'),
              (2,N'داخلى', 'Inpatient','ViewInpatient',(select ID from Shared.SLKP_VisitClassificationCategory where ID=2),'#243859'),
-             (3,N'خدمات', 'Ambulatory','ViewAmbulatry', (select ID from Shared.SLKP_VisitClassificationCategory where ID=1),'NULL'),
+             (3,N'خدمات', 'Ambulatory','ViewAmbulatry', (select ID from Shared.SLKP_VisitClassificationCategory where ID=1),NULL),
              (4,N'طوارئ', 'ER','ViewER', (select ID from Shared.SLKP_VisitClassificationCategory where ID=1),'#be0000')
 
                 SET IDENTITY_INSERT [Shared].[SLKP_VisitClassification] OFF
